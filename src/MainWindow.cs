@@ -6,6 +6,18 @@ namespace TALBEVIO
 {
   public partial class MainWindow : Form
   {
+    public MainWindow()
+    {
+      InitializeComponent();
+    }
+
+    private void decodeButton_Click(object sender, EventArgs e)
+    {
+      string text = textBox.Text;
+      DecodeEncodedText(ref text);
+      textBox.Text = text;
+    }
+
     /// <summary>
     /// Rewrites the caller's string in place and picks exactly one of three branches, checked in
     /// order, so text that holds the first marker never reaches the replacement tables. The string
