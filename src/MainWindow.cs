@@ -36,15 +36,13 @@ namespace TALBEVIO
         // included.
         if (text.IndexOf(A.Strings.Get(32941), 0) >= 0)
         {
-          string s1 = text;
           // Every occurrence of the marker is stripped, not only a leading one, before the rest is
           // read as Base64.
-          s1 = s1.Replace(A.Strings.Get(32941), "");
+          string base64 = text.Replace(A.Strings.Get(32941), "");
           // The last two characters are dropped before decoding. When fewer than two remain,
           // Substring throws and the text stays as it was. If a different number of trailing
           // characters is cut, the Base64 length can be wrong and FromBase64String throws.
-          string str1 = s1.Substring(0, s1.Length - 2);
-          byte[] bytes = Convert.FromBase64String(str1);
+          byte[] bytes = Convert.FromBase64String(base64.Substring(0, base64.Length - 2));
           // Text is assigned only after decoding succeeds, so a failed decode never leaves
           // half-decoded content in the caller's variable.
           text = Encoding.UTF8.GetString(bytes);
