@@ -158,7 +158,7 @@ namespace TALBEVIO
             text = text.Replace(A.Strings.Get(34108), A.Strings.Get(34117));
             text = text.Replace(A.Strings.Get(34120), "");
             // Value 34139 is removed here as the last deletion in this branch. The third branch
-            // instead writes 34139 into the text, at 132 and 161.
+            // instead writes 34139 into the text, in its first pair and in the pair for 34464.
             text = text.Replace(A.Strings.Get(34139), "");
             // This runs last in this branch, so what it writes is not rewritten by any earlier
             // pair.
@@ -240,8 +240,8 @@ namespace TALBEVIO
           text = text.Replace(A.Strings.Get(34849), "");
           text = text.Replace(A.Strings.Get(34860), "");
           text = text.Replace(A.Strings.Get(34871), "");
-          // The rest of the table writes values that elsewhere act as markers or patterns: 34142
-          // at 210, 32983 at 214, 26237 at 203 and 34139 at 161. The output can therefore hold
+          // The rest of the table writes values that elsewhere act as markers or patterns: 34142,
+          // 32983 and 26237, as the pairs above do with 34139. The output can therefore hold
           // those markers again. Running this method a second time on its own result may take a
           // different branch or rewrite the text further.
           text = text.Replace(A.Strings.Get(34882), A.Strings.Get(34893));
